@@ -1,0 +1,13 @@
+using System;
+
+namespace PPDClientApp
+{
+    static class Program
+    {
+        [STAThread]
+        static void Main()
+        {
+            new Landing();
+        }
+    }
+}
