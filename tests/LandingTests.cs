@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Windows.Forms;
 using PPDClientApp;
 using Xunit;
 
@@ -15,7 +16,11 @@ public class LandingTests
         {
             Directory.Delete("https:", true);
         }
-        File.WriteAllText("directory.txt", directory);
+        File.Delete("directory.txt");
+        if (directory != null)
+        {
+            File.WriteAllText("directory.txt", directory);
+        }
         string script = url.Replace("https://", "https:/");
         Directory.CreateDirectory(Path.GetDirectoryName(script));
         File.WriteAllText(script, "#!/bin/sh\n");
@@ -29,5 +34,12 @@ public class LandingTests
         string login = "https://portal.example/Account/Login?uid=" + Environment.UserName + "&guid=";
         HandsOver(Environment.UserName + " " + Sid, login + Sid);
         HandsOver("someone-else " + Sid, login);
+
+        // A failed lookup is reported, and the plain login page opens.
+        bool reported = false;
+        Timer timer = new Timer { Interval = 500, Enabled = true };
+        timer.Tick += (sender, e) => { timer.Dispose(); reported = true; Application.OpenForms[0].Close(); };
+        HandsOver(null, "https://portal.example/Account/Login");
+        Assert.True(reported);
     }
 }

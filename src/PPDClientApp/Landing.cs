@@ -29,7 +29,7 @@ namespace PPDClientApp
                 _userName = Environment.UserName;
                 string userDomain = Environment.UserDomainName + ".org";
                 WindowsPrincipal principal = new WindowsPrincipal(WindowsIdentity.GetCurrent());
-                using (PrincipalContext context = new PrincipalContext(ContextType.Domain, userDomain, "DC=district-example;DC=org", "SERVICE_ACCOUNT_USER", "SERVICE_ACCOUNT_PASSWORD"))
+                using (PrincipalContext context = new PrincipalContext(ContextType.Domain, userDomain, "DC=district-example,DC=org", "SERVICE_ACCOUNT_USER", "SERVICE_ACCOUNT_PASSWORD"))
                 {
                     UserPrincipal userPrincipal = new UserPrincipal(context);
                     userPrincipal.SamAccountName = _userName;
@@ -43,7 +43,7 @@ namespace PPDClientApp
             }
             catch (Exception e)
             {
-                destination = e.Message;
+                MessageBox.Show(e.Message);
             }
             Process.Start(destination);
             this.Close();
