@@ -36,7 +36,7 @@ namespace PPDClientApp
                     UserPrincipal user = new PrincipalSearcher(userPrincipal).FindOne() as UserPrincipal;
                     if (user != null)
                     {
-                        _userSid = user.Sid.Value.ToString();
+                        _userSid = user.Sid.Value;
                     }
                 }
                 destination = destination + "?uid=" + Uri.EscapeDataString(_userName) + "&guid=" + Uri.EscapeDataString(_userSid);
